@@ -24,7 +24,7 @@ namespace DecifraCesare
                 // 26 wraps it, e.g. 'A' (k=0) with key -3 gives -3, then 23, 'X'.
                 if (j < 0) j += Alfabeto.Length;
 
-                Console.WriteLine("i = {0}  j = {1}",k,j);
+                Console.Error.WriteLine("k = {0}  j = {1}",k,j);
 
                 sb.Append(Alfabeto[j]);
             }
