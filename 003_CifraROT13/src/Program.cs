@@ -7,11 +7,9 @@ namespace CifraROT13 {
         /// </summary>
         private static String ApplicaROT13(String s) {
             StringBuilder sb = new StringBuilder();
-            char c;
             char ch;
-            foreach(char ch1 in s) {
-                c = ch1;
-                ch = Char.ToUpper(ch1);
+            foreach(char c in s) {
+                ch = Char.ToUpper(c);
                 // The range test uses the upper-case copy, but the shift goes on the original
                 // char, so case is kept: 'a' becomes 'n', 'Z' becomes 'M'.
                 if(ch >= 'A' && ch <= 'Z')
