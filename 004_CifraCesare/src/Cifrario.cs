@@ -31,13 +31,13 @@ namespace CifraCesare
             var testo = s.ToUpper();
             for (int i = 0; i < testo.Length; i++)
             {
-                var chiarob = testo[i];
+                var chiaro = testo[i];
 
-                var chiarop = Alfabeto.IndexOf(chiarob);
+                var chiarop = Alfabeto.IndexOf(chiaro);
                 // A single character outside the alphabet aborts the whole string, so callers
                 // filter first.
                 if (chiarop < 0)
-                    throw new Exception(String.Format("Il carattere '{0}' non appartiene all'alfabeto", chiarob));
+                    throw new Exception(String.Format("Il carattere '{0}' non appartiene all'alfabeto", chiaro));
 
                 // Adding the length before the second modulo keeps the index in 0..25 for negative
                 // keys, since % keeps the sign of the dividend. With key 3, Z (25) gives 28 % 26 =
