@@ -22,7 +22,7 @@ namespace DecifraChiave
                     throw new Exception(String.Format("Il carattere '{0}' non appartiene all'alfabeto", carattere));
 
                 // C# % keeps the dividend's sign, so a negative key can give a value down to -25;
-                // adding 25+1 below maps it back, e.g. (2 + -5) % 26 = -3 becomes 23.
+                // adding Alfabeto.Length below maps it back, e.g. (2 + -5) % 26 = -3 becomes 23.
                 int posizioneTrasposta = (posizioneOriginale + chiave) % Alfabeto.Length;
                 if (posizioneTrasposta < 0)
                     posizioneTrasposta += Alfabeto.Length;
